@@ -9,6 +9,12 @@
  * - handles that work from HLC2_Open / HLC2_OpenByIndex until HLC2_Close; any other handle gets
  *   HLC2_INVALID_HANDLE, an unknown serial or index HLC2_DEVICE_NOT_FOUND, and HLC2_GetLastError
  *   reports the code of the last call that failed.
+ * - settings: what a caller writes with io 1 it reads back with io 0; a head, output or io other
+ *   than 0 or 1 gets HLC2_INVALID_PARAMETER. Head, output and common settings are held per memory
+ *   (16 memories, 0 to 15), the system settings once per controller, and HLC2_Init puts every
+ *   setting back to its default: 0, but for an output's span and refraction rate, 1. The command
+ *   calls HLC2_ExecFloodLight, HLC2_ExecCaliburation and HLC2_ExecAnalogScaling store the command
+ *   given; HLC2_ExecMemSave answers HLC2_OK, as the memories are held as they are.
  *
  * Types follow the wrapper's declarations: its uint is uint32_t, its byte uint8_t, and its structs
  * are packed to one byte. The bccFlg argument of the calls is accepted and not used.
@@ -22,11 +28,49 @@
 #define HLC2_INVALID_PARAMETER 5
 
 #define CONTROLLERS 2
+#define MEMORIES 16
+
+/* The settings, each the index of its value in its table. */
+enum head_uint { SETUP_MODE, FLOOD_LIGHT_AJUST, HEAD_ALARM_DELAY_TIMES, H_MEASURE_MODE, MEASURE_WORK_BASIS,
+	LASER_OFF, PEAK_SEARCH_MIN_LEVEL, EMISSION_AREA_A, EMISSION_AREA_B, MEDIAN_FILTER, RANGE_POINT_A,
+	RANGE_POINT_B, EXEC_FLOOD_LIGHT, EXEC_CALIBURATION, HEAD_UINTS };
+enum head_double { CALIB_MEASURE_A, CALIB_CORRECT_A, CALIB_MEASURE_B, CALIB_CORRECT_B, HEAD_DOUBLES };
+enum out_uint { PATTERN, MEASURE_WORK, REFLECTION_CALC, ZERO_SET, TIMING, RESET, HOLD, MEASURE_MODE,
+	FILTER_SELECT, AVERAGE_TIMES, CUT_OFF_CYCLE, DISP_DIGIT, ANALOG_OUT_ON_ALARM, DEGITAL_OUT_ON_ALARM,
+	OUT_ALARM_DELAY_CHANGE, EXEC_ANALOG_SCALING, OUT_UINTS };
+enum out_double { REFLECTION_RATE, SPAN, OFFSET, DECISION_MAX, DECISION_MIN, DECISION_HIS_MAX,
+	DECISION_HIS_MIN, SCALING_MEASURE_A, SCALING_MEASURE_B, SCALING_VOLTAGE_A, SCALING_VOLTAGE_B,
+	FIXED_VALUE, ANALOG_OUT_ON_UNFIXED, OUT_DOUBLES };
+enum common_uint { SAMPLING_CYCLE, PREVENT_INTERFERENCE, TERMINAL_INPUT_CTRL, TERMINAL_INPUT_CHATTERING,
+	OFF_DALEY, COMMON_UINTS };
+enum system_uint { MEM_CHANGE_PRIORITY, RS232C_BAUDRATE, RS232C_DATA_LEN, RS232C_PARITY, RS232C_OUT_MODE,
+	RS232C_OUT_TYPE, MEASURE_UPDATE_CYCLE, CONSOLE_START_NO, CONSOLE_PANEL_LOCK, SYSTEM_UINTS };
+/* Where a setting is held. */
+enum kind { HEAD, OUT, COMMON, SYSTEM };
+
+struct memory {
+	uint32_t head_uint[2][HEAD_UINTS];
+	double head_double[2][HEAD_DOUBLES];
+	uint32_t out_uint[2][OUT_UINTS];
+	double out_double[2][OUT_DOUBLES];
+	uint32_t common_uint[COMMON_UINTS];
+};
 
 struct controller {
 	const char *serial;
 	int opened;
+	struct memory memory[MEMORIES];
+	uint32_t current;
+	uint32_t system_uint[SYSTEM_UINTS];
 };
+
+#pragma pack(push, 1)
+struct memcopy {
+	uint8_t setMemFrom;
+	uint8_t setMemTo;
+	uint8_t memCopyCom;
+};
+#pragma pack(pop)
 
 static struct controller controllers[CONTROLLERS] = { { "SIM00001" }, { "SIM00002" } };
 static uint32_t last_error = HLC2_OK;
@@ -44,6 +88,72 @@ static struct controller *find(void *handle)
 		if (handle == &controllers[i] && controllers[i].opened)
 			return &controllers[i];
 	return NULL;
+}
+
+static void reset_memory(struct memory *m)
+{
+	memset(m, 0, sizeof *m);
+	for (int out = 0; out < 2; out++) {
+		m->out_double[out][SPAN] = 1;
+		m->out_double[out][REFLECTION_RATE] = 1;
+	}
+}
+
+static void reset(struct controller *c)
+{
+	for (int i = 0; i < MEMORIES; i++)
+		reset_memory(&c->memory[i]);
+	c->current = 0;
+	memset(c->system_uint, 0, sizeof c->system_uint);
+}
+
+__attribute__((constructor)) static void start(void)
+{
+	for (int i = 0; i < CONTROLLERS; i++)
+		reset(&controllers[i]);
+}
+
+/* The controller behind handle when the call's numbers are in range (in_range), else NULL after
+ * recording the failure in *code. */
+static struct controller *check(void *handle, int in_range, uint32_t *code)
+{
+	struct controller *c = find(handle);
+	*code = !c ? fail(HLC2_INVALID_HANDLE) : !in_range ? fail(HLC2_INVALID_PARAMETER) : HLC2_OK;
+	return *code ? NULL : c;
+}
+
+/* The one read/write path for whole-number settings: io 0 reads the setting into *value, io 1
+ * stores *value. */
+static uint32_t setting_uint(void *handle, enum kind kind, uint32_t unit, int item, uint32_t io, uint32_t *value)
+{
+	uint32_t code;
+	struct controller *c = check(handle, unit <= 1 && io <= 1, &code);
+	if (!c)
+		return code;
+	struct memory *m = &c->memory[c->current];
+	uint32_t *slot = kind == HEAD ? &m->head_uint[unit][item] : kind == OUT ? &m->out_uint[unit][item]
+		: kind == COMMON ? &m->common_uint[item] : &c->system_uint[item];
+	if (io)
+		*slot = *value;
+	else
+		*value = *slot;
+	return HLC2_OK;
+}
+
+/* The same for settings held as doubles, which are head and output settings. */
+static uint32_t setting_double(void *handle, enum kind kind, uint32_t unit, int item, uint32_t io, double *value)
+{
+	uint32_t code;
+	struct controller *c = check(handle, unit <= 1 && io <= 1, &code);
+	if (!c)
+		return code;
+	struct memory *m = &c->memory[c->current];
+	double *slot = kind == HEAD ? &m->head_double[unit][item] : &m->out_double[unit][item];
+	if (io)
+		*slot = *value;
+	else
+		*value = *slot;
+	return HLC2_OK;
 }
 
 uint32_t HLC2_GetCount(uint32_t *count)
@@ -82,6 +192,7 @@ uint32_t HLC2_Init(void *handle)
 	struct controller *c = find(handle);
 	if (!c)
 		return fail(HLC2_INVALID_HANDLE);
+	reset(c);
 	return HLC2_OK;
 }
 
@@ -97,5 +208,152 @@ uint32_t HLC2_Close(void *handle)
 uint32_t HLC2_GetLastError(uint32_t *dwResponseCode)
 {
 	*dwResponseCode = last_error;
+	return HLC2_OK;
+}
+
+/* A line per setting export, each passing its setting to one of the two paths above. */
+#define HEAD_UINT(name, item) uint32_t HLC2_##name(void *h, uint32_t head, uint32_t io, uint32_t *value, uint8_t bccFlg) \
+	{ return setting_uint(h, HEAD, head, item, io, value); }
+#define HEAD_DOUBLE(name, item) uint32_t HLC2_##name(void *h, uint32_t head, uint32_t io, double *value, uint8_t bccFlg) \
+	{ return setting_double(h, HEAD, head, item, io, value); }
+#define OUT_UINT(name, item) uint32_t HLC2_##name(void *h, uint32_t outVal, uint32_t io, uint32_t *value, uint8_t bccFlg) \
+	{ return setting_uint(h, OUT, outVal, item, io, value); }
+#define OUT_DOUBLE(name, item) uint32_t HLC2_##name(void *h, uint32_t outVal, uint32_t io, double *value, uint8_t bccFlg) \
+	{ return setting_double(h, OUT, outVal, item, io, value); }
+#define COMMON_UINT(name, item) uint32_t HLC2_##name(void *h, uint32_t io, uint32_t *value, uint8_t bccFlg) \
+	{ return setting_uint(h, COMMON, 0, item, io, value); }
+#define SYSTEM_UINT(name, item) uint32_t HLC2_##name(void *h, uint32_t io, uint32_t *value, uint8_t bccFlg) \
+	{ return setting_uint(h, SYSTEM, 0, item, io, value); }
+
+HEAD_UINT(HeadSetupMode, SETUP_MODE)
+HEAD_UINT(HeadFloodLightAjust, FLOOD_LIGHT_AJUST)
+HEAD_UINT(HeadAlarmDelayTimes, HEAD_ALARM_DELAY_TIMES)
+HEAD_UINT(HeadHMeasureMode, H_MEASURE_MODE)
+HEAD_UINT(HeadMeasureWorkBasis, MEASURE_WORK_BASIS)
+HEAD_UINT(HeadLaserOff, LASER_OFF)
+HEAD_UINT(HeadPeakSearchMinLevel, PEAK_SEARCH_MIN_LEVEL)
+HEAD_UINT(HeadEmissionAdjustmentAreaA, EMISSION_AREA_A)
+HEAD_UINT(HeadEmissionAdjustmentAreaB, EMISSION_AREA_B)
+HEAD_UINT(HeadMedianFilter, MEDIAN_FILTER)
+HEAD_UINT(HeadMeasuringRangePointA, RANGE_POINT_A)
+HEAD_UINT(HeadMeasuringRangePointB, RANGE_POINT_B)
+HEAD_UINT(ExecFloodLight, EXEC_FLOOD_LIGHT)
+HEAD_UINT(ExecCaliburation, EXEC_CALIBURATION)
+HEAD_DOUBLE(HeadCalibMeasureValueA, CALIB_MEASURE_A)
+HEAD_DOUBLE(HeadCalibCorrectValueA, CALIB_CORRECT_A)
+HEAD_DOUBLE(HeadCalibMeasureValueB, CALIB_MEASURE_B)
+HEAD_DOUBLE(HeadCalibCorrectValueB, CALIB_CORRECT_B)
+
+OUT_UINT(OutPattern, PATTERN)
+OUT_UINT(OutMeasureWork, MEASURE_WORK)
+OUT_UINT(OutReflectionCalc, REFLECTION_CALC)
+OUT_UINT(OutZeroSet, ZERO_SET)
+OUT_UINT(OutTiming, TIMING)
+OUT_UINT(OutReset, RESET)
+OUT_UINT(OutHold, HOLD)
+OUT_UINT(OutMeasureMode, MEASURE_MODE)
+OUT_UINT(OutFilterSelect, FILTER_SELECT)
+OUT_UINT(OutAverageTimes, AVERAGE_TIMES)
+OUT_UINT(OutCutOffCycle, CUT_OFF_CYCLE)
+OUT_UINT(OutDispDigit, DISP_DIGIT)
+OUT_UINT(OutAnalogOutOnAlarm, ANALOG_OUT_ON_ALARM)
+OUT_UINT(OutDegitalOutOnAlarm, DEGITAL_OUT_ON_ALARM)
+OUT_UINT(OutAlarmDelayChange, OUT_ALARM_DELAY_CHANGE)
+OUT_DOUBLE(OutReflectionRate, REFLECTION_RATE)
+OUT_DOUBLE(OutSpan, SPAN)
+OUT_DOUBLE(OutOffsetInput, OFFSET)
+OUT_DOUBLE(OutDecisionMax, DECISION_MAX)
+OUT_DOUBLE(OutDecisionMin, DECISION_MIN)
+OUT_DOUBLE(OutDecisionHisMax, DECISION_HIS_MAX)
+OUT_DOUBLE(OutDecisionHisMin, DECISION_HIS_MIN)
+OUT_DOUBLE(OutScalingMeasureValueA, SCALING_MEASURE_A)
+OUT_DOUBLE(OutScalingMeasureValueB, SCALING_MEASURE_B)
+OUT_DOUBLE(OutScalingVoltageValueA, SCALING_VOLTAGE_A)
+OUT_DOUBLE(OutScalingVoltageValueB, SCALING_VOLTAGE_B)
+OUT_DOUBLE(OutFixedValueInput, FIXED_VALUE)
+OUT_DOUBLE(OutAnalogOutOnUnfixed, ANALOG_OUT_ON_UNFIXED)
+
+COMMON_UINT(CmnSamplingCycle, SAMPLING_CYCLE)
+COMMON_UINT(CmnPreventInterference, PREVENT_INTERFERENCE)
+COMMON_UINT(CmnTerminalInputCtrl, TERMINAL_INPUT_CTRL)
+COMMON_UINT(CmnTerminalInputChattering, TERMINAL_INPUT_CHATTERING)
+COMMON_UINT(CmnOffDaley, OFF_DALEY)
+
+SYSTEM_UINT(SysMemChangePriority, MEM_CHANGE_PRIORITY)
+SYSTEM_UINT(SysRs232cBaudrate, RS232C_BAUDRATE)
+SYSTEM_UINT(SysRs232cDataLen, RS232C_DATA_LEN)
+SYSTEM_UINT(SysRs232cParity, RS232C_PARITY)
+SYSTEM_UINT(SysRs232cOutMode, RS232C_OUT_MODE)
+SYSTEM_UINT(SysRs232cOutType, RS232C_OUT_TYPE)
+SYSTEM_UINT(SysMeasureUpdateCycle, MEASURE_UPDATE_CYCLE)
+SYSTEM_UINT(SysConsoleStartNo, CONSOLE_START_NO)
+SYSTEM_UINT(SysConsolePanelLock, CONSOLE_PANEL_LOCK)
+
+/* Its status comes by value, so io 0 has nothing to read it into. */
+uint32_t HLC2_ExecAnalogScaling(void *h, uint32_t outVal, uint32_t io, uint32_t status, uint8_t bccFlg)
+{
+	return setting_uint(h, OUT, outVal, EXEC_ANALOG_SCALING, io, &status);
+}
+
+/* io 1 makes memory *memNo the current one, io 0 reads the current number. */
+uint32_t HLC2_ExecMemChange(void *h, uint32_t io, uint32_t *memNo, uint8_t bccFlg)
+{
+	uint32_t code;
+	struct controller *c = check(h, io == 0 || (io == 1 && *memNo < MEMORIES), &code);
+	if (!c)
+		return code;
+	if (io)
+		c->current = *memNo;
+	else
+		*memNo = c->current;
+	return HLC2_OK;
+}
+
+/* memCopyCom 1 copies memory setMemFrom to setMemTo; 0 does nothing. */
+uint32_t HLC2_ExecMemCopy(void *h, struct memcopy *memCopy, uint8_t bccFlg)
+{
+	uint32_t code;
+	struct controller *c = check(h, memCopy->memCopyCom == 0
+		|| (memCopy->memCopyCom == 1 && memCopy->setMemFrom < MEMORIES && memCopy->setMemTo < MEMORIES), &code);
+	if (!c)
+		return code;
+	if (memCopy->memCopyCom)
+		c->memory[memCopy->setMemTo] = c->memory[memCopy->setMemFrom];
+	return HLC2_OK;
+}
+
+/* 1 puts the current memory back to its defaults, 2 all memories, 0 does nothing. */
+uint32_t HLC2_ExecMemInitialize(void *h, uint32_t *selectVal, uint8_t bccFlg)
+{
+	uint32_t code;
+	struct controller *c = check(h, *selectVal <= 2, &code);
+	if (!c)
+		return code;
+	for (uint32_t i = 0; i < MEMORIES; i++)
+		if (*selectVal == 2 || (*selectVal == 1 && i == c->current))
+			reset_memory(&c->memory[i]);
+	return HLC2_OK;
+}
+
+uint32_t HLC2_ExecMemSave(void *h, uint32_t *selectVal, uint8_t bccFlg)
+{
+	uint32_t code;
+	check(h, 1, &code);
+	return code;
+}
+
+/* 1 copies OUT1's output settings to OUT2, 2 OUT2's to OUT1, 0 does nothing. */
+uint32_t HLC2_ExecOutConfigCopy(void *h, uint32_t *selectVal, uint8_t bccFlg)
+{
+	uint32_t code;
+	struct controller *c = check(h, *selectVal <= 2, &code);
+	if (!c)
+		return code;
+	if (*selectVal) {
+		struct memory *m = &c->memory[c->current];
+		int from = *selectVal - 1, to = 2 - *selectVal;
+		memcpy(m->out_uint[to], m->out_uint[from], sizeof m->out_uint[0]);
+		memcpy(m->out_double[to], m->out_double[from], sizeof m->out_double[0]);
+	}
 	return HLC2_OK;
 }
