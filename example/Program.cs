@@ -2,8 +2,9 @@ using System;
 using System.Text;
 using HLC2DllConnect;
 
-// The library's example: lists the controllers, opens the first by its serial number,
-// initialises it, sets OUT1's offset and reads it back, and closes it, printing each code the driver returns.
+// The library's example: lists the controllers, opens the first by its serial number and
+// initialises it, sets OUT1's offset and reads it back, prints both outputs' values and
+// judgements, and closes it, printing each code the driver returns.
 class Program
 {
 	static string Code(uint ret)
@@ -30,6 +31,12 @@ class Program
 		Console.WriteLine("OUT1 offset set to " + offset + ": " + Code(wrapper.HLC2_OutOffsetInput(handle, 0, 1, ref offset, 0)));
 		offset = 0;
 		Console.WriteLine("OUT1 offset read: " + Code(wrapper.HLC2_OutOffsetInput(handle, 0, 0, ref offset, 0)) + ", " + offset);
+		HLC2DllWrapper.WRAP_HLC2_OUTALL_DATA all = new HLC2DllWrapper.WRAP_HLC2_OUTALL_DATA { OutDataWrap = new HLC2DllWrapper.WRAP_HLC2_OUT_DATA[2] };
+		Console.WriteLine("GetOutAll: " + Code(wrapper.HLC2_GetOutAll(handle, ref all, 0)));
+		foreach (HLC2DllWrapper.WRAP_HLC2_OUT_DATA data in all.OutDataWrap)
+		{
+			Console.WriteLine("  value " + data.numeric + (data.alarmOut == 1 ? " ALARM" : data.highOut == 1 ? " HI" : data.lowOut == 1 ? " LO" : data.goOut == 1 ? " GO" : ""));
+		}
 		Console.WriteLine("Close: " + Code(wrapper.HLC2_Close(handle)));
 	}
 }

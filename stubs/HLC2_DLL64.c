@@ -15,11 +15,20 @@
  *   setting back to its default: 0, but for an output's span and refraction rate, 1. The command
  *   calls HLC2_ExecFloodLight, HLC2_ExecCaliburation and HLC2_ExecAnalogScaling store the command
  *   given; HLC2_ExecMemSave answers HLC2_OK, as the memories are held as they are.
+ * - measuring: head A watches a target at 12.345678 mm, head B one at 7.654321 mm (distance[]).
+ *   OUT1 measures head A, OUT2 head B: value = span x distance + offset, with the output's span and
+ *   offset in the current memory. A head whose laser is off (HLC2_HeadLaserOff not 0) puts its
+ *   output in alarm: no judgement, no strobe. Otherwise the strobe is on and the output is HI over
+ *   its upper limit (HLC2_OutDecisionMax), LO under its lower limit (HLC2_OutDecisionMin), GO
+ *   between; the default limits, +-999.999, give GO. Values travel as text: sign, 3 integer digits
+ *   (4 in HLC2_NUMERIC12), '.', 6 decimals. The received light level (HLC2_GetLightWaveData) is
+ *   FULL_LIGHT / distance with the laser on, 0 with it off.
  *
  * Types follow the wrapper's declarations: its uint is uint32_t, its byte uint8_t, and its structs
  * are packed to one byte. The bccFlg argument of the calls is accepted and not used.
  */
 #include <stdint.h>
+#include <stdio.h>
 #include <string.h>
 
 #define HLC2_OK 0
@@ -29,6 +38,9 @@
 
 #define CONTROLLERS 2
 #define MEMORIES 16
+#define FULL_LIGHT 40000.0
+
+static const double distance[2] = { 12.345678, 7.654321 };
 
 /* The settings, each the index of its value in its table. */
 enum head_uint { SETUP_MODE, FLOOD_LIGHT_AJUST, HEAD_ALARM_DELAY_TIMES, H_MEASURE_MODE, MEASURE_WORK_BASIS,
@@ -64,7 +76,15 @@ struct controller {
 	uint32_t system_uint[SYSTEM_UINTS];
 };
 
+/* The states of an output, in the order of the wrapper's HLC2_OUT_DATA. */
+enum state { STROBE, HIGH, GO, LOW, EXTERNAL, ALARM, STATES };
+
 #pragma pack(push, 1)
+struct out_data {
+	char numeric[11];
+	uint8_t state[STATES];
+};
+
 struct memcopy {
 	uint8_t setMemFrom;
 	uint8_t setMemTo;
@@ -96,6 +116,8 @@ static void reset_memory(struct memory *m)
 	for (int out = 0; out < 2; out++) {
 		m->out_double[out][SPAN] = 1;
 		m->out_double[out][REFLECTION_RATE] = 1;
+		m->out_double[out][DECISION_MAX] = 999.999;
+		m->out_double[out][DECISION_MIN] = -999.999;
 	}
 }
 
@@ -356,4 +378,91 @@ uint32_t HLC2_ExecOutConfigCopy(void *h, uint32_t *selectVal, uint8_t bccFlg)
 		memcpy(m->out_double[to], m->out_double[from], sizeof m->out_double[0]);
 	}
 	return HLC2_OK;
+}
+
+/* The value of output out, with its head's target moved by moved mm. */
+static double measure(struct controller *c, uint32_t out, double moved)
+{
+	double *o = c->memory[c->current].out_double[out];
+	return o[SPAN] * (distance[out] + moved) + o[OFFSET];
+}
+
+static void judge(struct controller *c, uint32_t out, uint8_t state[STATES])
+{
+	struct memory *m = &c->memory[c->current];
+	double value = measure(c, out, 0);
+	int alarm = m->head_uint[out][LASER_OFF] != 0;
+	state[STROBE] = !alarm;
+	state[HIGH] = !alarm && value > m->out_double[out][DECISION_MAX];
+	state[LOW] = !alarm && value < m->out_double[out][DECISION_MIN];
+	state[GO] = !alarm && !state[HIGH] && !state[LOW];
+	state[EXTERNAL] = 0;
+	state[ALARM] = alarm;
+}
+
+/* value as the wrapper's HLC2_NUMERIC11 (digits 3) or HLC2_NUMERIC12 (digits 4) text. */
+static void numeric(char *text, int digits, double value)
+{
+	char formatted[64];
+	snprintf(formatted, sizeof formatted, "%+0*.6f", digits + 8, value);
+	memcpy(text, formatted, digits + 8);
+}
+
+uint32_t HLC2_GetMeasureValue(void *h, uint32_t outVal, double *value, uint8_t bccFlg)
+{
+	uint32_t code;
+	struct controller *c = check(h, outVal <= 1, &code);
+	if (c)
+		*value = measure(c, outVal, 0);
+	return code;
+}
+
+uint32_t HLC2_Get2OutMeasureValue(void *h, char numerics[2][11], uint8_t bccFlg)
+{
+	uint32_t code;
+	struct controller *c = check(h, 1, &code);
+	for (uint32_t out = 0; c && out < 2; out++)
+		numeric(numerics[out], 3, measure(c, out, 0));
+	return code;
+}
+
+uint32_t HLC2_GetOutAll(void *h, struct out_data outAllData[2], uint8_t bccFlg)
+{
+	uint32_t code;
+	struct controller *c = check(h, 1, &code);
+	for (uint32_t out = 0; c && out < 2; out++) {
+		numeric(outAllData[out].numeric, 3, measure(c, out, 0));
+		judge(c, out, outAllData[out].state);
+	}
+	return code;
+}
+
+static uint32_t get_state(void *h, uint32_t outVal, enum state which, uint32_t *status)
+{
+	uint32_t code;
+	uint8_t state[STATES];
+	struct controller *c = check(h, outVal <= 1, &code);
+	if (c) {
+		judge(c, outVal, state);
+		*status = state[which];
+	}
+	return code;
+}
+
+#define STATE(name, which) uint32_t HLC2_##name(void *h, uint32_t outVal, uint32_t *status, uint8_t bccFlg) \
+	{ return get_state(h, outVal, which, status); }
+
+STATE(GetStrobeState, STROBE)
+STATE(GetHighState, HIGH)
+STATE(GetGoState, GO)
+STATE(GetLowState, LOW)
+STATE(GetAlarmState, ALARM)
+
+uint32_t HLC2_GetLightWaveData(void *h, uint32_t head, uint32_t *value, uint8_t bccFlg)
+{
+	uint32_t code;
+	struct controller *c = check(h, head <= 1, &code);
+	if (c)
+		*value = c->memory[c->current].head_uint[head][LASER_OFF] ? 0 : (uint32_t)(FULL_LIGHT / distance[head]);
+	return code;
 }
