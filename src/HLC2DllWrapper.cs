@@ -1892,6 +1892,91 @@ namespace HLC2DllConnect
 		}
 
         /// <summary>
+        /// HLC2_GetBufferDataNormal関数
+        /// </summary>
+        public uint HLC2_GetBufferDataNormal(IntPtr hlc2Handle, uint outVal, ref WRAP_HLC2_BUFFERNORMAL wrapBufferNormal, byte bccFlg)
+		{
+			uint ret = 0;
+			IntPtr getDataPointer = IntPtr.Zero;
+
+			HLC2_BUFFERNORMAL bufferNormal = new HLC2_BUFFERNORMAL();
+			bufferNormal.topPoint = wrapBufferNormal.topPoint;
+			bufferNormal.endPoint = wrapBufferNormal.endPoint;
+
+            try
+            {
+                // The block holds one 11-byte HLC2_NUMERIC11 per point, both ends included. As in
+                // HLC2_GetBufferBinaryData, endPoint must not be below topPoint.
+                getDataPointer = Marshal.AllocCoTaskMem(((int)(bufferNormal.endPoint - bufferNormal.topPoint) + 1) * Marshal.SizeOf(new HLC2_NUMERIC11()));
+                bufferNormal.getData = getDataPointer;
+
+                ret = GetBufferDataNormal(hlc2Handle, outVal, ref bufferNormal, bccFlg);
+
+                // Values are converted only on success. On failure wrapBufferNormal.getData is left
+                // as the caller passed it, and only the error code reports the failure.
+                if (ret == HLC2_OK)
+                {
+                    IntPtr convertBuffer = bufferNormal.getData;
+                    uint i = 0;
+                    for (i = bufferNormal.topPoint; i <= bufferNormal.endPoint; i++)
+                    {
+                        double convert = 0;
+                        // Reads the 11 characters at the current position as one value.
+                        Numeric11ToDouble(convertBuffer, out convert);
+                        // Indexes the managed array relative to topPoint.
+                        wrapBufferNormal.getData[i - bufferNormal.topPoint] = convert;
+                        convertBuffer = (IntPtr)((long)convertBuffer + Marshal.SizeOf(new HLC2_NUMERIC11()));
+                    }
+                }
+            }
+            finally
+            {
+                Marshal.FreeCoTaskMem(getDataPointer);
+            }
+			return ret;
+		}
+
+        /// <summary>
+        /// HLC2_GetBufferDataRapid関数
+        /// </summary>
+        public uint HLC2_GetBufferDataRapid(IntPtr hlc2Handle, uint outVal, ref WRAP_HLC2_BUFFERRAPID wrapBufferRapid, ref uint selectVal, byte bccFlg)
+		{
+			uint ret = 0;
+			IntPtr getDataPointer = IntPtr.Zero;
+
+			HLC2_BUFFERRAPID bufferRapid = new HLC2_BUFFERRAPID();
+			bufferRapid.topPoint = wrapBufferRapid.topPoint;
+			bufferRapid.endPoint = wrapBufferRapid.endPoint;
+
+            try
+            {
+                // The same as HLC2_GetBufferDataNormal, with one 12-byte HLC2_NUMERIC12 per point.
+                getDataPointer = Marshal.AllocCoTaskMem(((int)(bufferRapid.endPoint - bufferRapid.topPoint) + 1) * Marshal.SizeOf(new HLC2_NUMERIC12()));
+                bufferRapid.getData = getDataPointer;
+
+                ret = GetBufferDataRapid(hlc2Handle, outVal, ref bufferRapid, ref selectVal, bccFlg);
+
+                if (ret == HLC2_OK)
+                {
+                    IntPtr convertBuffer = bufferRapid.getData;
+                    uint i = 0;
+                    for (i = bufferRapid.topPoint; i <= bufferRapid.endPoint; i++)
+                    {
+                        double convert = 0;
+                        Numeric12ToDouble(convertBuffer, out convert);
+                        wrapBufferRapid.getData[i - bufferRapid.topPoint] = convert;
+                        convertBuffer = (IntPtr)((long)convertBuffer + Marshal.SizeOf(new HLC2_NUMERIC12()));
+                    }
+                }
+            }
+            finally
+            {
+                Marshal.FreeCoTaskMem(getDataPointer);
+            }
+			return ret;
+		}
+
+        /// <summary>
         /// HLC2_GetBufferBinaryData関数
         /// </summary>
         public uint HLC2_GetBufferBinaryData(IntPtr hlc2Handle, uint outVal, ref WRAP_HLC2_BUFFERBINARY wrapBufferBinary, byte bccFlg)
