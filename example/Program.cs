@@ -4,7 +4,8 @@ using HLC2DllConnect;
 
 // The library's example: lists the controllers, opens the first by its serial number and
 // initialises it, sets OUT1's offset and reads it back, prints both outputs' values and
-// judgements, and closes it, printing each code the driver returns.
+// judgements, runs a short buffering and prints its points, and closes it, printing each code
+// the driver returns.
 class Program
 {
 	static string Code(uint ret)
@@ -37,6 +38,13 @@ class Program
 		{
 			Console.WriteLine("  value " + data.numeric + (data.alarmOut == 1 ? " ALARM" : data.highOut == 1 ? " HI" : data.lowOut == 1 ? " LO" : data.goOut == 1 ? " GO" : ""));
 		}
+		uint points = 5, status = 1;
+		Console.WriteLine("BufferStoreNum " + points + ": " + Code(wrapper.HLC2_BufferStoreNum(handle, 1, ref points, 0)));
+		Console.WriteLine("ExecBuffering start: " + Code(wrapper.HLC2_ExecBuffering(handle, 1, ref status, 0)));
+		HLC2DllWrapper.WRAP_HLC2_BUFFERNORMAL buffer = new HLC2DllWrapper.WRAP_HLC2_BUFFERNORMAL { topPoint = 1, endPoint = points, getData = new double[points] };
+		Console.WriteLine("GetBufferDataNormal OUT1: " + Code(wrapper.HLC2_GetBufferDataNormal(handle, 0, ref buffer, 0)) + ", points: " + string.Join(" ", buffer.getData));
+		status = 0;
+		Console.WriteLine("ExecBuffering stop: " + Code(wrapper.HLC2_ExecBuffering(handle, 1, ref status, 0)));
 		Console.WriteLine("Close: " + Code(wrapper.HLC2_Close(handle)));
 	}
 }

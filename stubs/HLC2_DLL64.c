@@ -23,12 +23,20 @@
  *   between; the default limits, +-999.999, give GO. Values travel as text: sign, 3 integer digits
  *   (4 in HLC2_NUMERIC12), '.', 6 decimals. The received light level (HLC2_GetLightWaveData) is
  *   FULL_LIGHT / distance with the laser on, 0 with it off.
+ * - buffering: HLC2_ExecBuffering with io 1 and status 1 starts a run that records, at once,
+ *   HLC2_BufferStoreNum points numbered from 1 for each output that HLC2_BufferingType selects
+ *   (0 both, 1 OUT1, 2 OUT2), the target moving by STEP mm per point; status 0 stops the run, and
+ *   io 0 reads whether a run is going. HLC2_GetBufferState gives BUFFER_EMPTY (0) before any run and
+ *   BUFFER_COMPLETE (1) once a run is recorded. Points are read as HLC2_NUMERIC11 text (Normal),
+ *   HLC2_NUMERIC12 text (Rapid) or signed 32-bit millionths of a millimetre (Binary); a range
+ *   outside 1 to the final point, or one that ends before its top, gets HLC2_INVALID_PARAMETER.
  *
  * Types follow the wrapper's declarations: its uint is uint32_t, its byte uint8_t, and its structs
  * are packed to one byte. The bccFlg argument of the calls is accepted and not used.
  */
 #include <stdint.h>
 #include <stdio.h>
+#include <stdlib.h>
 #include <string.h>
 
 #define HLC2_OK 0
@@ -39,6 +47,9 @@
 #define CONTROLLERS 2
 #define MEMORIES 16
 #define FULL_LIGHT 40000.0
+#define STEP 0.001
+#define BUFFER_EMPTY 0
+#define BUFFER_COMPLETE 1
 
 static const double distance[2] = { 12.345678, 7.654321 };
 
@@ -56,9 +67,10 @@ enum out_double { REFLECTION_RATE, SPAN, OFFSET, DECISION_MAX, DECISION_MIN, DEC
 enum common_uint { SAMPLING_CYCLE, PREVENT_INTERFERENCE, TERMINAL_INPUT_CTRL, TERMINAL_INPUT_CHATTERING,
 	OFF_DALEY, COMMON_UINTS };
 enum system_uint { MEM_CHANGE_PRIORITY, RS232C_BAUDRATE, RS232C_DATA_LEN, RS232C_PARITY, RS232C_OUT_MODE,
-	RS232C_OUT_TYPE, MEASURE_UPDATE_CYCLE, CONSOLE_START_NO, CONSOLE_PANEL_LOCK, SYSTEM_UINTS };
-/* Where a setting is held. */
-enum kind { HEAD, OUT, COMMON, SYSTEM };
+	RS232C_OUT_TYPE, MEASURE_UPDATE_CYCLE, CONSOLE_START_NO, CONSOLE_PANEL_LOCK, BUFFERING_MODE, BUFFERING_TYPE, BUFFERING_RATE, BUFFER_STORE_NUM,
+	BUFFER_SAMPLE_TRIGGER_STORE_NUM, BUFFER_TRIGGER_POINT, BUFFER_TRIGGER_DELAY, BUFFER_SELF_STOP, SYSTEM_UINTS };
+/* Where a setting is held: per memory (HEAD, OUT, COMMON) or once per controller (SYSTEM, EVENT). */
+enum kind { HEAD, OUT, COMMON, SYSTEM, EVENT };
 
 struct memory {
 	uint32_t head_uint[2][HEAD_UINTS];
@@ -74,6 +86,12 @@ struct controller {
 	struct memory memory[MEMORIES];
 	uint32_t current;
 	uint32_t system_uint[SYSTEM_UINTS];
+	uint32_t event_condition[2];
+	uint32_t running;
+	struct buffer {
+		uint32_t state, final, triggers;
+		double *points;
+	} buffer[2];
 };
 
 /* The states of an output, in the order of the wrapper's HLC2_OUT_DATA. */
@@ -89,6 +107,14 @@ struct memcopy {
 	uint8_t setMemFrom;
 	uint8_t setMemTo;
 	uint8_t memCopyCom;
+};
+
+/* HLC2_BUFFERNORMAL, HLC2_BUFFERRAPID and HLC2_BUFFERBINARY. */
+struct buffer_data {
+	uint32_t topPoint;
+	uint32_t endPoint;
+	uint32_t count;
+	char *data;
 };
 #pragma pack(pop)
 
@@ -127,6 +153,12 @@ static void reset(struct controller *c)
 		reset_memory(&c->memory[i]);
 	c->current = 0;
 	memset(c->system_uint, 0, sizeof c->system_uint);
+	memset(c->event_condition, 0, sizeof c->event_condition);
+	c->running = 0;
+	for (int out = 0; out < 2; out++) {
+		free(c->buffer[out].points);
+		memset(&c->buffer[out], 0, sizeof c->buffer[out]);
+	}
 }
 
 __attribute__((constructor)) static void start(void)
@@ -154,7 +186,7 @@ static uint32_t setting_uint(void *handle, enum kind kind, uint32_t unit, int it
 		return code;
 	struct memory *m = &c->memory[c->current];
 	uint32_t *slot = kind == HEAD ? &m->head_uint[unit][item] : kind == OUT ? &m->out_uint[unit][item]
-		: kind == COMMON ? &m->common_uint[item] : &c->system_uint[item];
+		: kind == COMMON ? &m->common_uint[item] : kind == EVENT ? &c->event_condition[unit] : &c->system_uint[item];
 	if (io)
 		*slot = *value;
 	else
@@ -238,8 +270,9 @@ uint32_t HLC2_GetLastError(uint32_t *dwResponseCode)
 	{ return setting_uint(h, HEAD, head, item, io, value); }
 #define HEAD_DOUBLE(name, item) uint32_t HLC2_##name(void *h, uint32_t head, uint32_t io, double *value, uint8_t bccFlg) \
 	{ return setting_double(h, HEAD, head, item, io, value); }
-#define OUT_UINT(name, item) uint32_t HLC2_##name(void *h, uint32_t outVal, uint32_t io, uint32_t *value, uint8_t bccFlg) \
-	{ return setting_uint(h, OUT, outVal, item, io, value); }
+#define OUT_UINT(name, item) OUT_UINT_KIND(name, OUT, item)
+#define OUT_UINT_KIND(name, kind, item) uint32_t HLC2_##name(void *h, uint32_t outVal, uint32_t io, uint32_t *value, uint8_t bccFlg) \
+	{ return setting_uint(h, kind, outVal, item, io, value); }
 #define OUT_DOUBLE(name, item) uint32_t HLC2_##name(void *h, uint32_t outVal, uint32_t io, double *value, uint8_t bccFlg) \
 	{ return setting_double(h, OUT, outVal, item, io, value); }
 #define COMMON_UINT(name, item) uint32_t HLC2_##name(void *h, uint32_t io, uint32_t *value, uint8_t bccFlg) \
@@ -310,6 +343,15 @@ SYSTEM_UINT(SysRs232cOutType, RS232C_OUT_TYPE)
 SYSTEM_UINT(SysMeasureUpdateCycle, MEASURE_UPDATE_CYCLE)
 SYSTEM_UINT(SysConsoleStartNo, CONSOLE_START_NO)
 SYSTEM_UINT(SysConsolePanelLock, CONSOLE_PANEL_LOCK)
+SYSTEM_UINT(BufferingMode, BUFFERING_MODE)
+SYSTEM_UINT(BufferingType, BUFFERING_TYPE)
+SYSTEM_UINT(BufferingRate, BUFFERING_RATE)
+SYSTEM_UINT(BufferStoreNum, BUFFER_STORE_NUM)
+SYSTEM_UINT(BufferSampleTriggerStoreNum, BUFFER_SAMPLE_TRIGGER_STORE_NUM)
+SYSTEM_UINT(BufferTriggerPoint, BUFFER_TRIGGER_POINT)
+SYSTEM_UINT(BufferTriggerDelay, BUFFER_TRIGGER_DELAY)
+SYSTEM_UINT(BufferSelfStop, BUFFER_SELF_STOP)
+OUT_UINT_KIND(BufferEventCondition, EVENT, 0)
 
 /* Its status comes by value, so io 0 has nothing to read it into. */
 uint32_t HLC2_ExecAnalogScaling(void *h, uint32_t outVal, uint32_t io, uint32_t status, uint8_t bccFlg)
@@ -465,4 +507,105 @@ uint32_t HLC2_GetLightWaveData(void *h, uint32_t head, uint32_t *value, uint8_t 
 	if (c)
 		*value = c->memory[c->current].head_uint[head][LASER_OFF] ? 0 : (uint32_t)(FULL_LIGHT / distance[head]);
 	return code;
+}
+
+/* io 1: status 1 records a run for each selected output, status 0 stops; io 0 reads whether a run
+ * is going. */
+uint32_t HLC2_ExecBuffering(void *h, uint32_t io, uint32_t *status, uint8_t bccFlg)
+{
+	uint32_t code;
+	struct controller *c = check(h, io == 0 || (io == 1 && *status <= 1), &code);
+	if (!c)
+		return code;
+	if (!io) {
+		*status = c->running;
+		return HLC2_OK;
+	}
+	c->running = *status;
+	uint32_t type = c->system_uint[BUFFERING_TYPE], points = c->system_uint[BUFFER_STORE_NUM];
+	for (uint32_t out = 0; *status && out < 2; out++) {
+		if (type != 0 && type != out + 1)
+			continue;
+		struct buffer *b = &c->buffer[out];
+		free(b->points);
+		b->points = malloc(points * sizeof *b->points);
+		for (uint32_t n = 1; n <= points; n++)
+			b->points[n - 1] = measure(c, out, n * STEP);
+		b->state = BUFFER_COMPLETE;
+		b->final = points;
+		b->triggers++;
+	}
+	return HLC2_OK;
+}
+
+/* The output's buffer, or NULL after recording the failure in *code. */
+static struct buffer *buffer_of(void *h, uint32_t outVal, uint32_t *code)
+{
+	struct controller *c = check(h, outVal <= 1, code);
+	return c ? &c->buffer[outVal] : NULL;
+}
+
+uint32_t HLC2_GetBufferState(void *h, uint32_t outVal, uint32_t *status, uint8_t bccFlg)
+{
+	uint32_t code;
+	struct buffer *b = buffer_of(h, outVal, &code);
+	if (b)
+		*status = b->state;
+	return code;
+}
+
+uint32_t HLC2_GetBufferFinalDataPoint(void *h, uint32_t outVal, uint32_t *num, uint8_t bccFlg)
+{
+	uint32_t code;
+	struct buffer *b = buffer_of(h, outVal, &code);
+	if (b)
+		*num = b->final;
+	return code;
+}
+
+uint32_t HLC2_GetBufferTriggerCount(void *h, uint32_t outVal, uint32_t *count, uint8_t bccFlg)
+{
+	uint32_t code;
+	struct buffer *b = buffer_of(h, outVal, &code);
+	if (b)
+		*count = b->triggers;
+	return code;
+}
+
+/* Writes points topPoint to endPoint into request->data: as text of digits integer digits, or with
+ * digits 0 as signed 32-bit millionths. */
+static uint32_t read_points(void *h, uint32_t outVal, struct buffer_data *request, int digits)
+{
+	uint32_t code;
+	struct buffer *b = buffer_of(h, outVal, &code);
+	if (!b)
+		return code;
+	if (request->topPoint < 1 || request->endPoint < request->topPoint || request->endPoint > b->final)
+		return fail(HLC2_INVALID_PARAMETER);
+	for (uint32_t n = request->topPoint; n <= request->endPoint; n++) {
+		double value = b->points[n - 1];
+		uint32_t i = n - request->topPoint;
+		if (digits) {
+			numeric(request->data + i * (digits + 8), digits, value);
+		} else {
+			int32_t millionths = (int32_t)(value * 1e6 + (value < 0 ? -0.5 : 0.5));
+			memcpy(request->data + i * sizeof millionths, &millionths, sizeof millionths);
+		}
+	}
+	return HLC2_OK;
+}
+
+uint32_t HLC2_GetBufferDataNormal(void *h, uint32_t outVal, struct buffer_data *bufferNormal, uint8_t bccFlg)
+{
+	return read_points(h, outVal, bufferNormal, 3);
+}
+
+uint32_t HLC2_GetBufferDataRapid(void *h, uint32_t outVal, struct buffer_data *bufferRapid, uint32_t *selectVal, uint8_t bccFlg)
+{
+	return read_points(h, outVal, bufferRapid, 4);
+}
+
+uint32_t HLC2_GetBufferBinaryData(void *h, uint32_t outVal, struct buffer_data *bufferBinary, uint8_t bccFlg)
+{
+	return read_points(h, outVal, bufferBinary, 0);
 }
