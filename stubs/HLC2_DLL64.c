@@ -43,6 +43,7 @@
 #define HLC2_INVALID_HANDLE 1
 #define HLC2_DEVICE_NOT_FOUND 2
 #define HLC2_INVALID_PARAMETER 5
+#define HLC2_SHORTAGE_MEMORY 9
 
 #define CONTROLLERS 2
 #define MEMORIES 16
@@ -529,6 +530,11 @@ uint32_t HLC2_ExecBuffering(void *h, uint32_t io, uint32_t *status, uint8_t bccF
 		struct buffer *b = &c->buffer[out];
 		free(b->points);
 		b->points = malloc(points * sizeof *b->points);
+		if (points && !b->points) {
+			b->state = BUFFER_EMPTY;
+			b->final = 0;
+			return fail(HLC2_SHORTAGE_MEMORY);
+		}
 		for (uint32_t n = 1; n <= points; n++)
 			b->points[n - 1] = measure(c, out, n * STEP);
 		b->state = BUFFER_COMPLETE;
