@@ -8,10 +8,15 @@ namespace HLC2DllConnect.Tests
 {
 	public class BufferTests : OpenController
 	{
-		private void Run(uint points, uint status = 1)
+		private void Exec(uint status)
+		{
+			Assert.Equal(0u, wrapper.HLC2_ExecBuffering(handle, 1, ref status, 0));
+		}
+
+		private void Run(uint points)
 		{
 			Assert.Equal(0u, wrapper.HLC2_BufferStoreNum(handle, 1, ref points, 0));
-			Assert.Equal(0u, wrapper.HLC2_ExecBuffering(handle, 1, ref status, 0));
+			Exec(1);
 		}
 
 		private uint[] Watch(uint outVal)
@@ -38,20 +43,20 @@ namespace HLC2DllConnect.Tests
 			Run(10);
 			Assert.Equal(new uint[] { 1, 10, 1, 1 }, Watch(0));
 			Assert.Equal(new uint[] { 1, 10, 1, 1 }, Watch(1));
-			Run(0, 0);
+			Exec(0);
 			uint outOne = 1;
 			Assert.Equal(0u, wrapper.HLC2_BufferingType(handle, 1, ref outOne, 0));
 			Run(4);
 			Assert.Equal(new uint[] { 1, 4, 2, 1 }, Watch(0));
 			Assert.Equal(new uint[] { 1, 10, 1, 1 }, Watch(1));
-			Run(4, 0);
+			Exec(0);
 			Assert.Equal(0u, Watch(0)[3]);
 		}
 
-		private double[] Normal(uint top, uint end, uint outVal = 0)
+		private double[] Normal(uint top, uint end)
 		{
 			WRAP_HLC2_BUFFERNORMAL normal = new WRAP_HLC2_BUFFERNORMAL { topPoint = top, endPoint = end, getData = new double[end - top + 1] };
-			Assert.Equal(0u, wrapper.HLC2_GetBufferDataNormal(handle, outVal, ref normal, 0));
+			Assert.Equal(0u, wrapper.HLC2_GetBufferDataNormal(handle, 0, ref normal, 0));
 			return normal.getData;
 		}
 
