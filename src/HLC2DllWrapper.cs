@@ -2329,7 +2329,7 @@ namespace HLC2DllConnect
 			// an unreadable value.
 			try
 			{
-				convert = Double.Parse(numString);
+				convert = Double.Parse(numString, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			catch
 			{
@@ -2368,7 +2368,7 @@ namespace HLC2DllConnect
 			// As above, a parse failure is turned into 0 instead of being raised.
 			try
 			{
-				convert = Double.Parse(numString);
+				convert = Double.Parse(numString, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			catch
 			{

@@ -81,6 +81,12 @@ namespace HLC2DllConnect.Tests
 			Assert.Equal(normal, binary.binData.Select(b => (int)b / 1e6));
 			Assert.Equal(normal.OrderBy(v => v), normal.Distinct());
 			Assert.Equal(plain.Select(v => span * v + offset), normal, (a, b) => Math.Abs(a - b) < 2e-6);
+			WithCommaDecimals(() =>
+			{
+				Assert.Equal(normal, Normal(5, 12));
+				Assert.Equal(0u, wrapper.HLC2_GetBufferDataRapid(handle, 0, ref rapid, ref select, 0));
+				Assert.Equal(normal, rapid.getData);
+			});
 		}
 
 		[Fact]

@@ -46,6 +46,13 @@ namespace HLC2DllConnect.Tests
 			Assert.Equal(out2, both[1], 1e-6);
 			Assert.Equal(both[0], all[0].numeric);
 			Assert.Equal(both[1], all[1].numeric);
+			WithCommaDecimals(() =>
+			{
+				double[] again = null;
+				Assert.Equal(0u, wrapper.HLC2_Get2OutMeasureValue(handle, ref again, 0));
+				Assert.Equal(both, again);
+				Assert.Equal(both[1], OutAll()[1].numeric);
+			});
 		}
 
 		private void AssertStates(uint outVal, int high, int go, int low, int alarm)

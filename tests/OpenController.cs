@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using HLC2DllConnect;
 using Xunit;
 
@@ -54,6 +55,24 @@ namespace HLC2DllConnect.Tests
 					Assert.Equal(0u, settings[i](handle, unit, 0, ref value, 0));
 					Assert.Equal(valueOf(i, unit), value);
 				}
+			}
+		}
+
+		/// <summary>Runs check under a culture that writes decimals with ',' and groups digits with '.'.</summary>
+		protected static void WithCommaDecimals(Action check)
+		{
+			CultureInfo before = CultureInfo.CurrentCulture;
+			CultureInfo comma = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+			comma.NumberFormat.NumberDecimalSeparator = ",";
+			comma.NumberFormat.NumberGroupSeparator = ".";
+			CultureInfo.CurrentCulture = comma;
+			try
+			{
+				check();
+			}
+			finally
+			{
+				CultureInfo.CurrentCulture = before;
 			}
 		}
 
