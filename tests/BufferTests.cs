@@ -30,7 +30,7 @@ namespace HLC2DllConnect.Tests
 		}
 
 		[Fact]
-		public void Job13_ARunsStateFinalPointAndTriggerCountFollow()
+		public void ARunsStateFinalPointAndTriggerCountFollow()
 		{
 			ReadsBackWhatItWrites(1, Whole, Single(wrapper.HLC2_BufferingMode), Single(wrapper.HLC2_BufferingType),
 				Single(wrapper.HLC2_BufferingRate), Single(wrapper.HLC2_BufferStoreNum),
@@ -61,7 +61,7 @@ namespace HLC2DllConnect.Tests
 		}
 
 		[Fact]
-		public void Job14_BinaryNormalAndRapidReadTheSamePoints()
+		public void BinaryNormalAndRapidReadTheSamePoints()
 		{
 			Run(20);
 			double[] plain = Normal(5, 12);

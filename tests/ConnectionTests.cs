@@ -14,7 +14,7 @@ namespace HLC2DllConnect.Tests
 		private readonly HLC2DllWrapper wrapper = new HLC2DllWrapper();
 
 		[Fact]
-		public void Job1_FindsOpensInitialisesAndClosesBothControllers()
+		public void FindsOpensInitialisesAndClosesBothControllers()
 		{
 			uint count = 0;
 			Assert.Equal(0u, wrapper.HLC2_GetCount(ref count));
@@ -37,7 +37,7 @@ namespace HLC2DllConnect.Tests
 		}
 
 		[Fact]
-		public void Job2_LastErrorReportsTheCodeOfTheLastFailedCall()
+		public void LastErrorReportsTheCodeOfTheLastFailedCall()
 		{
 			uint code = 0;
 			Assert.Equal((uint)HLC2_INVALID_HANDLE, wrapper.HLC2_Init(IntPtr.Zero));

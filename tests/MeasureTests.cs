@@ -27,7 +27,7 @@ namespace HLC2DllConnect.Tests
 		}
 
 		[Fact]
-		public void Job9_MeasuredValuesFollowSpanAndOffsetAndAgreeInEveryForm()
+		public void MeasuredValuesFollowSpanAndOffsetAndAgreeInEveryForm()
 		{
 			double a = Measure(0), b = Measure(1);
 			Set(wrapper.HLC2_OutSpan, 0, 2);
@@ -69,7 +69,7 @@ namespace HLC2DllConnect.Tests
 		}
 
 		[Fact]
-		public void Job7_LimitsJudgeTheValueAndALaserOffGivesAnAlarm()
+		public void LimitsJudgeTheValueAndALaserOffGivesAnAlarm()
 		{
 			ReadsBackWhatItWrites<double>(2, Fraction, wrapper.HLC2_OutDecisionMax, wrapper.HLC2_OutDecisionMin,
 				wrapper.HLC2_OutDecisionHisMax, wrapper.HLC2_OutDecisionHisMin);
@@ -91,7 +91,7 @@ namespace HLC2DllConnect.Tests
 		}
 
 		[Fact]
-		public void Job5_TheLightLevelIsNoneWhileTheLaserIsOff()
+		public void TheLightLevelIsNoneWhileTheLaserIsOff()
 		{
 			uint on = 0, off = 0, laserOff = 1;
 			Assert.Equal(0u, wrapper.HLC2_GetLightWaveData(handle, 1, ref on, 0));

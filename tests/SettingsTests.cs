@@ -8,7 +8,7 @@ namespace HLC2DllConnect.Tests
 	public class SettingsTests : OpenController
 	{
 		[Fact]
-		public void Job3_HeadSettingsReadBackOnBothHeads()
+		public void HeadSettingsReadBackOnBothHeads()
 		{
 			ReadsBackWhatItWrites<uint>(2, Whole, wrapper.HLC2_HeadSetupMode, wrapper.HLC2_HeadFloodLightAjust,
 				wrapper.HLC2_HeadAlarmDelayTimes, wrapper.HLC2_HeadHMeasureMode, wrapper.HLC2_HeadMeasureWorkBasis,
@@ -18,7 +18,7 @@ namespace HLC2DllConnect.Tests
 		}
 
 		[Fact]
-		public void Job4_CalibrationValuesAndCommandsReadBackOnBothHeads()
+		public void CalibrationValuesAndCommandsReadBackOnBothHeads()
 		{
 			ReadsBackWhatItWrites<double>(2, Fraction, wrapper.HLC2_HeadCalibMeasureValueA, wrapper.HLC2_HeadCalibCorrectValueA,
 				wrapper.HLC2_HeadCalibMeasureValueB, wrapper.HLC2_HeadCalibCorrectValueB);
@@ -26,7 +26,7 @@ namespace HLC2DllConnect.Tests
 		}
 
 		[Fact]
-		public void Job6_OutputSettingsReadBackOnBothOutputs()
+		public void OutputSettingsReadBackOnBothOutputs()
 		{
 			ReadsBackWhatItWrites<uint>(2, Whole, wrapper.HLC2_OutPattern, wrapper.HLC2_OutMeasureWork,
 				wrapper.HLC2_OutReflectionCalc, wrapper.HLC2_OutZeroSet, wrapper.HLC2_OutTiming, wrapper.HLC2_OutReset,
@@ -37,7 +37,7 @@ namespace HLC2DllConnect.Tests
 		}
 
 		[Fact]
-		public void Job8_AnalogScalingAndAlarmOutputsReadBackOnBothOutputs()
+		public void AnalogScalingAndAlarmOutputsReadBackOnBothOutputs()
 		{
 			ReadsBackWhatItWrites<double>(2, Fraction, wrapper.HLC2_OutScalingMeasureValueA,
 				wrapper.HLC2_OutScalingMeasureValueB, wrapper.HLC2_OutScalingVoltageValueA,
@@ -48,7 +48,7 @@ namespace HLC2DllConnect.Tests
 		}
 
 		[Fact]
-		public void Job10_CommonSettingsReadBack()
+		public void CommonSettingsReadBack()
 		{
 			ReadsBackWhatItWrites(1, Whole, Single(wrapper.HLC2_CmnSamplingCycle), Single(wrapper.HLC2_CmnPreventInterference),
 				Single(wrapper.HLC2_CmnTerminalInputCtrl), Single(wrapper.HLC2_CmnTerminalInputChattering),
@@ -56,7 +56,7 @@ namespace HLC2DllConnect.Tests
 		}
 
 		[Fact]
-		public void Job12_SystemSettingsReadBack()
+		public void SystemSettingsReadBack()
 		{
 			ReadsBackWhatItWrites(1, Whole, Single(wrapper.HLC2_SysRs232cBaudrate), Single(wrapper.HLC2_SysRs232cDataLen),
 				Single(wrapper.HLC2_SysRs232cParity), Single(wrapper.HLC2_SysRs232cOutMode),
@@ -77,7 +77,7 @@ namespace HLC2DllConnect.Tests
 		}
 
 		[Fact]
-		public void Job11_MemoriesHoldTheirOwnSettings()
+		public void MemoriesHoldTheirOwnSettings()
 		{
 			ReadsBackWhatItWrites(1, Whole, Single(wrapper.HLC2_SysMemChangePriority));
 			double offset = 1.5;
