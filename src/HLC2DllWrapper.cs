@@ -2016,7 +2016,7 @@ namespace HLC2DllConnect
                         wrapBufferBinary.binData[i - bufferBinary.topPoint] = convert;
                         // Advances by the size of a uint, 4 bytes, so the pointer walks the block
                         // in the same steps used to size it at allocation.
-                        convertBuffer = (IntPtr)((long)convertBuffer + Marshal.SizeOf((uint)Marshal.PtrToStructure(convertBuffer, typeof(uint))));
+                        convertBuffer = (IntPtr)((long)convertBuffer + Marshal.SizeOf(typeof(uint)));
                     }
                 }
             }
